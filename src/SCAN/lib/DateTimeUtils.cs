@@ -1,0 +1,31 @@
+using System.Text.RegularExpressions;
+
+namespace SCAN.lib
+{
+	/// <summary>
+	/// Multiplecsvreadwrite class - item 'DateTimeUtils'.
+	/// </summary>
+	internal class DateTimeUtils
+    {
+		/// <summary>
+		/// Static method 'validate' in class 'DateTimeUtils'
+		/// </summary>
+		/// <param name="date">Parameter date</param>
+		/// <returns>
+		/// Returns value of type 'bool'.
+		/// </returns>
+
+		public static bool validate(string date) {
+            // Accepts day-month-year with - or / and 2 to 4 year digits, such as 5/1/24 or
+            // 31-12-2024; day and month ranges are not checked against each other, so 31/02
+            // passes.
+            var pattern =
+                @"^(0[1-9]|[1-2][0-9]|3[0-1]|[1-9])([\-/]("
+                + "0[1-9]|1[0-2]"  //JAN - DEC
+                + "|[1-9])([\\-/](\\d{2,4})))$"
+                ;
+            Match regex = Regex.Match(date, pattern, RegexOptions.IgnoreCase);
+            return regex.Success;
+		}
+	}
+}

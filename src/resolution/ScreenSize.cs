@@ -1,0 +1,72 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace resolution
+{
+  /// <summary>
+  ///Compact30.Net class - item 'ScreenSize'.
+	/// Static classextencion multiplecsvreadwrite class
+	///	theScreen resolution change class
+  /// </summary>
+  class ScreenSize
+  {
+		/// <summary>
+		/// Static method 'VGAtoQVGA' in class 'ScreenSize'
+		/// </summary>
+		/// <param name="top">Parameter top</param>
+		/// <returns>
+		/// Returns value of type 'void'.
+		/// </returns>
+
+    public static void VGAtoQVGA(Control top)
+    {
+      // Only direct children are scaled; controls nested inside containers keep their size.
+      foreach (Control con in top.Controls)
+      {
+        con.Left = (int)(con.Left * 0.5);
+        con.Top = (int)(con.Top * 0.5);
+        con.Width = (int)(con.Width * 0.5);
+        con.Height = (int)(con.Height * 0.5);
+        try
+        {
+          // Some fonts cannot be created at the halved size; the control keeps its old font then.
+          con.Font = new Font(con.Font.Name, (float)(con.Font.Size * 0.5), con.Font.Style);
+        }
+        catch (NotSupportedException)
+        {
+        }
+      }
+
+      // Integer truncation means halving then doubling can lose one pixel on odd values.
+      top.Left = (int)(top.Left * 0.5);
+      top.Top = (int)(top.Top * 0.5);
+      top.Width = (int)(top.Width * 0.5);
+      top.Height = (int)(top.Height * 0.5);
+      top.Font = new Font(top.Font.Name, (float)(top.Font.Size * 0.5), top.Font.Style);
+    }
+
+    public static void QVGAtoVGA(Control top)
+    {
+      foreach (Control con in top.Controls)
+      {
+        con.Left = (int)(con.Left * 2);
+        con.Top = (int)(con.Top * 2);
+        con.Width = (int)(con.Width * 2);
+        con.Height = (int)(con.Height * 2);
+        try
+        {
+          con.Font = new Font(con.Font.Name, con.Font.Size * 2f, con.Font.Style);
+        }
+        catch(NotSupportedException)
+        {
+        }
+      }
+      top.Left = (int)(top.Left * 2);
+      top.Top = (int)(top.Top * 2);
+      top.Width = (int)(top.Width * 2);
+      top.Height = (int)(top.Height * 2);
+      top.Font = new Font(top.Font.Name, top.Font.Size * 2f, top.Font.Style);
+    }
+  }
+}
