@@ -87,7 +87,7 @@ namespace SCAN
             _Form_LoginInstance = this;
 
             string path = GetType().Assembly.GetModules()[0].FullyQualifiedName;
-            int ipos = path.LastIndexOf("\\");
+            int ipos = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             AppPath = path.Substring(0, ipos);
 
             SetUserInfo();
@@ -169,6 +169,7 @@ namespace SCAN
             switch (e.KeyCode.ToString())
             {
                 case "Return":
+                case "Enter":
 
                     btnLogin_Click(sender, e);
                     break;

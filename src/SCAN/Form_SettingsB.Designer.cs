@@ -118,6 +118,7 @@ namespace SCAN
             this.Controls.Add(this.buttonConnect);
             this.Controls.Add(this.btnMainMenu);
             this.Controls.Add(this.label1);
+            this.KeyPreview = true;
             this.MinimizeBox = false;
             this.Name = "Form_SettingsB";
             this.Load += new System.EventHandler(this.Form_SettingsB_Load);

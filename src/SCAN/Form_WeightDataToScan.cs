@@ -197,6 +197,7 @@ namespace SCAN
             switch (e.KeyCode.ToString())
             {
                 case "Return":
+                case "Enter":
                     {
                         if (tbxQty.Text.Trim()!=string.Empty)
                             if (IsNumeric(tbxQty.Text.Trim()))

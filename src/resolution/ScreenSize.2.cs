@@ -10,7 +10,7 @@ namespace resolution
     /// Shrinks a form laid out for 640x480 so it fits a 240-wide QVGA screen. On other widths
     /// nothing changes.
     /// </summary>
-    public class ScreenSize
+    public partial class ScreenSize
     {
         #region Dll Function Declarations
         [DllImport("coredll.dll")]

@@ -9,7 +9,7 @@ namespace resolution
 	/// Static classextencion multiplecsvreadwrite class
 	///	theScreen resolution change class
   /// </summary>
-  class ScreenSize
+  partial class ScreenSize
   {
 		/// <summary>
 		/// Static method 'VGAtoQVGA' in class 'ScreenSize'

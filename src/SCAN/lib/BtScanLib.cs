@@ -1,4 +1,3 @@
-using SCAN.Data.UtilityClass;
 using Microsoft.WindowsCE.Forms;
 using System;
 using System.Runtime.CompilerServices;
