@@ -15,6 +15,8 @@ namespace Bt.FileLib
 
         public static int btSQLiteOpen(string path, ref int handle)
         {
+            // A failed open leaves no handle behind, so no earlier database is used in its place.
+            handle = 0;
             try
             {
                 // The device's paths use '\', as MONO_IOMAP lets the rest of the program keep them.

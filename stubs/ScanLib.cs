@@ -90,8 +90,9 @@ namespace Bt.ScanLib
             lock (results)
             {
                 if (index >= results.Count || buf.Length < results[(int)index].Length) return -1;
-                Array.Copy(results[(int)index], buf, results[(int)index].Length);
-                report.keta = results[(int)index].Length;
+                byte[] data = results[(int)index];
+                Array.Copy(data, buf, data.Length);
+                report.keta = data.Length;
                 return 0;
             }
         }
