@@ -28,15 +28,14 @@ namespace CsvReadWrite
         }
 
         /// <summary>
-        /// The text is encoded as UTF-16, and the StreamReader picks this up from the byte-order
-        /// mark that GetBytes does not write. Without that mark the reader falls back to its
-        /// default encoding.
+        /// The text is encoded as UTF-16, which GetBytes writes without a byte-order mark, so the
+        /// StreamReader is told the same encoding.
         /// </summary>
         public CsvReader(StringBuilder data)
         {
             byte[] array = System.Text.Encoding.Unicode.GetBytes(data.ToString());
             MemoryStream ms = new MemoryStream(array);
-            stream = new StreamReader(ms);
+            stream = new StreamReader(ms, System.Text.Encoding.Unicode);
         }
 
         private bool isQuotedField = false;

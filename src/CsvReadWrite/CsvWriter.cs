@@ -8,7 +8,7 @@ namespace CsvReadWrite
 {
     /// <summary>
     /// Writes rows as comma-separated lines, quoting a field only when it holds the line
-    /// terminator, a comma or a double quote.
+    /// terminator, a line break, a comma or a double quote.
     /// </summary>
     public class CsvWriter : IDisposable
     {
@@ -93,9 +93,9 @@ namespace CsvReadWrite
             foreach (T col in row)
             {
                 string s = col.ToString();
-                // The check uses the current NewLine value, so setting NewLine changes which
-                // fields get quoted.
-                if (s.Contains(NewLine) || s.Contains(",") || s.Contains("\""))
+                // The check uses the current NewLine value as well as a lone carriage return or
+                // line feed, either of which would break the row.
+                if (s.Contains(NewLine) || s.IndexOfAny("\r\n".ToCharArray()) >= 0 || s.Contains(",") || s.Contains("\""))
                 {
                     s = s.Replace("\"", "\"\"");
                     builder.Append("\"");
@@ -110,8 +110,9 @@ namespace CsvReadWrite
                 builder.Append(",");
             }
 
-            // Drops the trailing comma. An empty row would leave Length at zero and throw here.
-            builder.Remove(builder.Length - 1, 1);
+            // Drops the trailing comma; an empty row is written as an empty line.
+            if (builder.Length > 0)
+                builder.Remove(builder.Length - 1, 1);
             stream.WriteLine(builder.ToString());
         }
     }

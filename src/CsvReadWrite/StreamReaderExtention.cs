@@ -9,8 +9,8 @@ namespace CsvReadWrite
     {
         /// <summary>
         /// Reads one character at a time until the delimiter or end of stream, then returns the
-        /// text without the delimiter. Returns null when at most one character was read, so a
-        /// one-character last line is lost.
+        /// text without the delimiter. Returns null only when nothing was left to read, so a blank
+        /// line gives an empty string.
         /// </summary>
         public static string ReadLine(this StreamReader sr, string delimiter)
         {
@@ -19,18 +19,19 @@ namespace CsvReadWrite
             StringBuilder squence= new StringBuilder();
             bool Found=false;
             do {
-                sr.Read(chars, 0, 1);
+                if (sr.Read(chars, 0, 1) == 0)
+                    break;
                 sb.Append(chars);
                 squence.Append(chars);
-                // A partial match is reset, not rechecked. With delimiter "ab" and input "aab",
-                // the second 'a' is dropped from the match and the delimiter is missed.
-                if (!delimiter.StartsWith(squence.ToString()))
-                    squence=new StringBuilder();
-                else if(delimiter==squence.ToString())
+                // A partial match that stops matching drops its first characters until the rest
+                // is a start of the delimiter again, so "aab" still ends in the delimiter "ab".
+                while (!delimiter.StartsWith(squence.ToString()))
+                    squence.Remove(0, 1);
+                if(delimiter==squence.ToString())
                     Found=true;
 
             }while (!sr.EndOfStream && Found==false);
-            if (sb.Length <=1)
+            if (sb.Length == 0)
             {
                 return null;
             }

@@ -123,7 +123,8 @@ namespace SCAN
 
         /// <summary>
         /// Reloads the whole master file into memory on each call; each CSV row becomes one list of
-        /// cells, with column 1 holding the part number and column 2 its location.
+        /// cells, with column 1 holding the part number and column 2 its location. The location of
+        /// a part number already in the form is looked up again.
         /// </summary>
         public void SetMaster()
         {
@@ -137,6 +138,12 @@ namespace SCAN
                 while ((_lst = reader.ReadRow()) != null)
                 {
                     MasterList.Add(_lst);
+                    // A part number handed to the constructor takes its location here, as a
+                    // scanned one does in btScanLib_OnScan.
+                    if (tbxPartsNo.Text != string.Empty && _lst[1] == tbxPartsNo.Text)
+                    {
+                        locationMaster = _lst[2];
+                    }
                 }
             }
         }

@@ -95,7 +95,8 @@ namespace SCAN
 
         private void btnMatching_Click(object sender, EventArgs e)
         {
-            if (!Form_Login.IsCloseShare)
+            // The print form is made again once a failed scale read has closed it.
+            if (!Form_Login.IsCloseShare || frmB.IsDisposed)
             {
                // Show then Hide creates the print form and runs its Load while keeping it out of
                // sight; the static frmB keeps it reachable after this handler returns.

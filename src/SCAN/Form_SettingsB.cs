@@ -69,7 +69,8 @@ namespace SCAN
             }
             catch (Exception)
             {
-
+                lblError.ForeColor = System.Drawing.Color.Red;
+                lblError.Text = "Connect Error";
             }
         }
 

@@ -219,7 +219,7 @@ namespace SCAN
         {
             try
             {
-                // Accept blocks the UI thread until a scale connects. Each tick serves one
+                // The caller accepts only once a scale is connecting. Each tick serves one
                 // connection, reads once into 1024 bytes and closes it, so a reading split across
                 // sends is not joined.
                 handler = listener.Accept();
@@ -283,8 +283,13 @@ namespace SCAN
             }
             catch (Exception)
             {
-                handler.Shutdown(SocketShutdown.Both);
-                handler.Close();
+                // When Accept failed, handler is still null or the last, already closed socket.
+                if (handler != null)
+                {
+                    if (handler.Connected)
+                        handler.Shutdown(SocketShutdown.Both);
+                    handler.Close();
+                }
                 return false;
             }
         }
@@ -519,15 +524,15 @@ namespace SCAN
             if (IsClose)
             {
                 // IsClose is cleared before binding, so a later tick cannot bind a second
-                // listener. After one attempt, polling moves to timer2 whether or not it
-                // succeeded.
+                // listener. After one attempt, polling moves to timer2, which a failed attempt
+                // stops again as the form closes.
                 IsClose = false;
                 bool flag = connectPLC(remotePort, remoteHost);
                 timer1.Enabled = false;
                 timer2.Enabled = true;
                 if (!flag)
                 {
-                    timer1.Enabled = false;
+                    timer2.Enabled = false;
                     MessageBox.Show("Connection Error");
                     Bt.CommLib.Bluetooth.btBluetoothClose();
                     Form_Menu._Form_MenuInstance.Show();
@@ -561,12 +566,15 @@ namespace SCAN
                     {
                         Hide();
                     }
-                    if (Form_Login.IsContinue)
+                    // Only a scale that is connecting is accepted, so the screen stays live meanwhile.
+                    if (Form_Login.IsContinue && listener.Poll(0, SelectMode.SelectRead))
                     {
                         bool flag = handlerReceive();
                         if (!flag)
                         {
-                            timer1.Enabled = false;
+                            // The form closes: its timer stops and the port is freed for the next one.
+                            timer2.Enabled = false;
+                            listener.Close();
                             MessageBox.Show("Connection Error");
                             Bt.CommLib.Bluetooth.btBluetoothClose();
                             Form_Menu._Form_MenuInstance.Show();
@@ -574,10 +582,11 @@ namespace SCAN
                         }
                         else
                         {
-                            // A weight is handed on only if it is non-empty, free of "0.00" and
-                            // different from the last one handed on. Clearing IsContinue then
-                            // stops reading until other code sets it true again.
-                            if (lblWeight.Text != string.Empty && !lblWeight.Text.Contains("0.00") && !lblWeight.Text.Contains("0.000") && lblWeight.Text != wightBefore)
+                            // A weight is handed on only if it is non-empty, not zero (it has a
+                            // digit from 1 to 9) and different from the last one handed on.
+                            // Clearing IsContinue then stops reading until other code sets it
+                            // true again.
+                            if (lblWeight.Text != string.Empty && lblWeight.Text.IndexOfAny("123456789".ToCharArray()) >= 0 && lblWeight.Text != wightBefore)
                             {
                                 wightBefore = lblWeight.Text;
                                 // This drops the space and two-character unit that the "S" branch

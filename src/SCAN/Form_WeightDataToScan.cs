@@ -132,7 +132,7 @@ namespace SCAN
                 {
                     tbxQty.Text = result.Trim();
                     // The weight per unit is multiplied by 1000, so 0.25 × 4 gives 1,000. Format
-                    // "#,###" shows nothing for 0. A quantity too large for Int32 throws.
+                    // "#,###" shows nothing for 0.
                     tbxWeightPlan.Text = (Convert.ToInt32(tbxQty.Text) * Convert.ToDecimal(weightPerQty) * 1000).ToString("#,###");
                     qtyShare = Convert.ToInt32(tbxQty.Text);
                     // Starting the timer begins polling weightData for a scale reading; weightData
@@ -152,12 +152,13 @@ namespace SCAN
         }
 
         /// <summary>
-        /// Returns true for an empty string. char.IsNumber also accepts non-ASCII digits that
-        /// Convert.ToInt32 may reject.
+        /// True only for digits that Convert.ToInt32 takes: not for an empty string or a number
+        /// too large for Int32.
         /// </summary>
         public bool IsNumeric(string value)
         {
-            return value.All(char.IsNumber);
+            int number;
+            return int.TryParse(value, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out number);
         }
 
         
@@ -223,13 +224,13 @@ namespace SCAN
         }
 
         /// <summary>
-        /// Polls until weightData holds a non-empty reading that contains neither "0.00" nor
-        /// "0.000". Any text containing "0.00", such as "10.00", is skipped too.
+        /// Polls until weightData holds a non-empty reading that is not zero: it has a digit from
+        /// 1 to 9, so "10.00" is taken and "0.000" is skipped.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
             string weight = "0";
-            if (!(Form_Login.weightData.Contains("0.00") || Form_Login.weightData.Contains("0.000") || Form_Login.weightData.Trim() == string.Empty))
+            if (!(Form_Login.weightData.IndexOfAny("123456789".ToCharArray()) < 0 || Form_Login.weightData.Trim() == string.Empty))
             {
                 // A "kg" suffix is removed along with the one character before it, so "1.250 kg"
                 // becomes "1.250".

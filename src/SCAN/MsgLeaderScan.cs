@@ -205,9 +205,10 @@ namespace SCAN
 
                         Form Inst_Form_Matching = new Form_Matching(lblPartsNo.Text, lblLocationCode.Text);
                         Inst_Form_Matching.Show();
-                        // Closing inside the using block still disposes the reader, but the loop
-                        // keeps reading rows after Close.
+                        // Closing inside the using block still disposes the reader; the search
+                        // ends here.
                         this.Close();
+                        break;
                     }
                     else
                     {

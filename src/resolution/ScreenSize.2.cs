@@ -54,11 +54,14 @@ namespace resolution
 
 
 
-                Label label = new Label();
-
-                // The ratio depends on screen DPI and height. At 96 DPI and 320 pixels high it is
-                // 96*152/320 = 45.6.
-                float ratio = label.CreateGraphics().DpiX * 152 / Screen.PrimaryScreen.Bounds.Height;
+                float ratio;
+                using (Label label = new Label())
+                using (Graphics graphics = label.CreateGraphics())
+                {
+                    // The ratio depends on screen DPI and height. At 96 DPI and 320 pixels high it
+                    // is 96*152/320 = 45.6.
+                    ratio = graphics.DpiX * 152 / Screen.PrimaryScreen.Bounds.Height;
+                }
 
                 float width = 0, height = 0;
                 foreach (Control c in theForm.Controls)

@@ -43,6 +43,11 @@ namespace SCAN.Tests
                 Ui.Find<Button>(scan, "btnClear").PerformClick();
                 Assert.Equal("NG", Ui.Weigh(scan, "ST,GS,+   0.990  kg", "ITEM001", "4"));
                 Assert.Equal("990", Ui.Find<TextBox>(scan, "tbxWeightAct").Text);
+
+                // A reading with "0.00" in it is not zero.
+                Ui.Find<Button>(scan, "btnClear").PerformClick();
+                Assert.Equal("OK", Ui.Weigh(scan, "ST,GS,+  10.000  kg", "ITEM001", "40"));
+                Assert.Equal("10,000", Ui.Find<TextBox>(scan, "tbxWeightAct").Text);
             }));
         }
 
@@ -86,11 +91,23 @@ namespace SCAN.Tests
                 Assert.Equal("0012F3A4B5C6", File.ReadAllText(Ui.Device + "in/Settings.csv").Trim());
                 Assert.Equal("0012F3A4B5C6", Form_Login._Form_LoginInstance.Settings[0][0]);
 
+                // A settings file that can't be written is shown as an error.
+                string saved = Ui.Device + "in/Settings.csv";
+                File.Delete(saved);
+                Directory.CreateDirectory(saved);
+                try
+                {
+                    Ui.Find<Button>(settings, "buttonConnect").PerformClick();
+                    Assert.Equal("Connect Error", status.Text);
+                }
+                finally { Directory.Delete(saved); }
+
                 address.Text = "12345";
                 Ui.Find<Button>(settings, "buttonConnect").PerformClick();
                 Assert.Equal("Connect Error", status.Text);
 
-                Ui.Find<Button>(settings, "btnMainMenu").PerformClick();
+                // F4 in the address box goes back to the menu.
+                Ui.Press(address, Keys.F4);
                 Assert.True(Form_Menu._Form_MenuInstance.Visible);
             });
         }

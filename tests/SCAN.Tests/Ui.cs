@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -95,6 +96,16 @@ namespace SCAN.Tests
             Until(() => Bt.ScanLib.Control.btScanGetResultCount() == 0);
         }
 
+        /// <summary>
+        /// A key pressed while the control has focus, handed to the control as the keyboard's
+        /// message is, so the form sees it first where it previews keys.
+        /// </summary>
+        public static void Press(Control control, Keys key)
+        {
+            object[] message = { Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero) };
+            typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, message);
+        }
+
         /// <summary>Lays the device files and shows the login screen, as the program starts.</summary>
         public static Form_Login Start()
         {
@@ -136,21 +147,34 @@ namespace SCAN.Tests
         }
 
         /// <summary>
-        /// The scale connects and sends one line; the listener takes it once a quantity is in.
-        /// Then the item and quantity are read, and the verdict is awaited.
+        /// The item and quantity are read, and the scale connects a second later and sends one
+        /// line. The screen must stay live while it waits for the scale. Then the verdict is
+        /// awaited.
         /// </summary>
         public static string Weigh(Form_WeightDataToScan scan, string scaleLine, string item, string qty)
         {
+            DateTime start = DateTime.Now;
+            var scale = new Thread(() => Send(scaleLine, 1000));
+            scale.Start();
+            Scan(item);
+            Scan(qty);
+            Until(() => DateTime.Now > start.AddMilliseconds(300));
+            Assert.True(DateTime.Now < start.AddMilliseconds(900), "the screen froze while it waited for the scale");
+            Label result = Find<Label>(scan, "lblResult");
+            Until(() => result.Text != "");
+            scale.Join();
+            return result.Text;
+        }
+
+        /// <summary>The scale connects after the delay and sends one line.</summary>
+        public static void Send(string scaleLine, int delay)
+        {
+            Thread.Sleep(delay);
             using (var scale = new TcpClient("127.0.0.1", Port))
             {
                 byte[] line = System.Text.Encoding.ASCII.GetBytes(scaleLine + "\r\n");
                 scale.GetStream().Write(line, 0, line.Length);
             }
-            Scan(item);
-            Scan(qty);
-            Label result = Find<Label>(scan, "lblResult");
-            Until(() => result.Text != "");
-            return result.Text;
         }
     }
 }

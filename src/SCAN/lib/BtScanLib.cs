@@ -135,14 +135,16 @@ namespace SCAN.lib
 
                 if (count > 0)
                 {
-                    // Results are read by index from 0 to count-1; the first failure stops the
-                    // loop and drops the remaining results, but scanning is still restarted.
+                    // Results are read by index from 0 to count-1; the first failure is logged,
+                    // stops the loop and drops the remaining results, but scanning is still
+                    // restarted.
                     for (uint nI = 0; nI < count; nI++)
                     {
                         length = Bt.ScanLib.Control.btScanGetDataSize(nI);
                         if (length <= 0)
                         {
                             strWork =  "btScanGetDataSize error "+"ret[" + length + "]";
+                            logger.Log(strWork);
                             break;
                         }
                         // The buffer is sized exactly to the reported data length, so the decoded
@@ -154,6 +156,7 @@ namespace SCAN.lib
                         if (ret != RESULT_SUCCESS)
                         {
                             strWork = "btScanGetData error " + "ret[" + ret + "]";
+                            logger.Log(strWork);
                             break;
                         }
 
@@ -196,9 +199,8 @@ namespace SCAN.lib
                             // Releases the OCR bitmap before raising OnScan, so listeners never
                             // get an image handle.
                             DeleteObject(ocrReportImage.bitmap);
-                            // With no subscribers _OnScan is null and this call throws; the catch
-                            // below then ends the read, skipping the scanner restart.
-                            _OnScan(decodeStr);
+                            // With no subscribers the read is dropped.
+                            if (_OnScan != null) _OnScan(decodeStr);
                         }
                         else
                         {
@@ -220,9 +222,9 @@ namespace SCAN.lib
                                     "Total number of concatenations:" + qrReport.count + "\r\n";		//ushort
 
                             if (Debug) logger.Log(strWork);
-                            // Throws when no listener is attached; an exception from a listener
-                            // also ends the loop and skips the restart.
-                            _OnScan(decodeStr);            
+                            // With no subscribers the read is dropped; an exception from a
+                            // listener ends the loop in the catch below.
+                            if (_OnScan != null) _OnScan(decodeStr);
                         }
                     }
                 }
@@ -246,8 +248,13 @@ namespace SCAN.lib
             {
                 return;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // A failing listener or library call is logged, and scanning restarts for the
+                // next read.
+                logger.Log(ex.ToString());
+                Bt.ScanLib.Control.btScanDisable();
+                Bt.ScanLib.Control.btScanEnable();
                 return;
             }
         }

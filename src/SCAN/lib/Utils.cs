@@ -74,8 +74,8 @@ namespace SCAN.lib
 
             MatchCollection mcs = Regex.Matches(input, pattern, RegexOptions.IgnoreCase);
 
-            // Fixed size of 1024 slots gives room for 512 matches; more matches make CopyTo throw.
-            object[] gs = new object[1024];
+            // Two slots per match on top of 1024, so every match's groups fit.
+            object[] gs = new object[1024 + 2 * mcs.Count];
             int idx = 0;
             foreach (Match mc in mcs)
             {
