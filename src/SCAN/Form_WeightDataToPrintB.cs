@@ -132,12 +132,12 @@ namespace SCAN
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                h += value;
+                _OnScan += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                h -= value;
+                _OnScan -= value;
             }
         }
 
@@ -159,25 +159,23 @@ namespace SCAN
             MaximizeBox = !MaximizeBox;
             MinimizeBox = !MinimizeBox;
             lblError.Text = string.Empty;
-            string str = Form_Login._Form_LoginInstance.SettingsIP[0][0];
-            string str2 = Form_Login._Form_LoginInstance.SettingsIP[0][1];
-            string str3 = Form_Login._Form_LoginInstance.SettingsIP[0][2];
-            string str4 = Form_Login._Form_LoginInstance.SettingsIP[0][3];
-            string s = Form_Login._Form_LoginInstance.SettingsIP[0][4];
+            string ip1 = Form_Login._Form_LoginInstance.SettingsIP[0][0];
+            string ip2 = Form_Login._Form_LoginInstance.SettingsIP[0][1];
+            string ip3 = Form_Login._Form_LoginInstance.SettingsIP[0][2];
+            string ip4 = Form_Login._Form_LoginInstance.SettingsIP[0][3];
+            string portSetting = Form_Login._Form_LoginInstance.SettingsIP[0][4];
             // The port defaults to 5000 when the fifth setting is empty. A non-numeric value
             // throws FormatException here, outside the try.
-            int num = 5000;
-            if (s != string.Empty)
+            remotePort = 5000;
+            if (portSetting != string.Empty)
             {
-                num = Convert.ToInt32(s);
+                remotePort = Convert.ToInt32(portSetting);
             }
-            string text = str + "." + str2 + "." + str3 + "." + str4;
-            remotePort = Convert.ToInt32(num);
-            remoteHost = text;
+            remoteHost = ip1 + "." + ip2 + "." + ip3 + "." + ip4;
             try
             {
                 // This state makes the first timer1 tick create the listener.
-                wightBefore = string.Empty;
+                weightBefore = string.Empty;
                 IsClose = true;
                 IsProcess = true;
                 timer1.Enabled = true;
@@ -188,9 +186,9 @@ namespace SCAN
             }
         }
 
-        private bool connectPLC(int port, string ips)
+        private bool connectPLC(int port, string host)
         {
-            IPAddress address = IPAddress.Parse(ips);
+            IPAddress address = IPAddress.Parse(host);
             // The configured address is bound as the local endpoint, so it must be an address of
             // this device. The scale connects to it.
             IPEndPoint localEP = new IPEndPoint(address, port);
@@ -223,54 +221,53 @@ namespace SCAN
                 // connection, reads once into 1024 bytes and closes it, so a reading split across
                 // sends is not joined.
                 handler = listener.Accept();
-                var text = "";
-                var array = new byte[1024];
-                var num = handler.Receive(array);
-                text += Encoding.ASCII.GetString(array, 0, num);
-                string text2 = string.Empty;
+                var buffer = new byte[1024];
+                var count = handler.Receive(buffer);
+                string received = Encoding.ASCII.GetString(buffer, 0, count);
+                string weight = string.Empty;
                 char[] separator = { '+' };
-                var array2 = text.Split(separator);
-                if (text.Contains("ST"))
+                var parts = received.Split(separator);
+                if (received.Contains("ST"))
                 {
                     // The part after the first '+' is used, so a message with "ST" but no '+'
                     // throws and is reported as a failed receive. Double spaces collapse, and
                     // "ST,GS" and commas are removed.
-                    text2 = array2[1].Trim().Replace("  ", " ").Replace("ST,GS", "").Replace(",", "");
-                    lblWeight.Text = text2;
+                    weight = parts[1].Trim().Replace("  ", " ").Replace("ST,GS", "").Replace(",", "");
+                    lblWeight.Text = weight;
                 }
                 else
                 {
                     // A message that has "S" but also "US" falls to the else branch and blanks the
                     // display.
-                    if (text.Contains("S") && !text.Contains("US"))
+                    if (received.Contains("S") && !received.Contains("US"))
                     {
                         // Only a message with exactly one '+' is parsed. Any other count shows an
                         // empty weight.
-                        if (array2.Length == 2)
+                        if (parts.Length == 2)
                         {
                             // Worked example: "12.34kgX" loses its spaces and last character to
                             // give "12.34kg", then a space goes before the last two characters to
                             // give "12.34 kg". At least three characters must remain after the
                             // spaces are removed, or Substring throws and the catch reports a
                             // failure.
-                            text2 = array2[1].Trim().Replace(" ", "");
-                            text2 = text2.Substring(0, text2.Length - 1);
-                            text2 = text2.Substring(0, text2.Length - 2) + " " + text2.Substring(text2.Length - 2, 2);
+                            weight = parts[1].Trim().Replace(" ", "");
+                            weight = weight.Substring(0, weight.Length - 1);
+                            weight = weight.Substring(0, weight.Length - 2) + " " + weight.Substring(weight.Length - 2, 2);
                         }
                         else
                         {
-                            text2 = "";
-                            Form_Login.weightData = text2;
+                            weight = "";
+                            Form_Login.weightData = weight;
                         }
-                        lblWeight.Text = text2;
+                        lblWeight.Text = weight;
                     }
                     else
                     {
                         // Messages not recognised as a weight clear both the display and the
                         // shared weight.
-                        text2 = "";
-                        Form_Login.weightData = text2;
-                        lblWeight.Text = text2;
+                        weight = "";
+                        Form_Login.weightData = weight;
+                        lblWeight.Text = weight;
                         handler.Shutdown(SocketShutdown.Both);
                         handler.Close();
                         return true;
@@ -314,7 +311,7 @@ namespace SCAN
             {
                 StateObject stateObject = new StateObject();
                 stateObject.workSocket = client;
-                client.BeginReceive(stateObject.buffer, 0, 256, SocketFlags.None, ReceiveCallback, stateObject);
+                client.BeginReceive(stateObject.buffer, 0, StateObject.BufferSize, SocketFlags.None, ReceiveCallback, stateObject);
             }
             catch (Exception)
             {
@@ -327,11 +324,11 @@ namespace SCAN
             {
                 StateObject stateObject = (StateObject)ar.AsyncState;
                 Socket workSocket = stateObject.workSocket;
-                int num = workSocket.EndReceive(ar);
-                if (num > 0)
+                int bytesRead = workSocket.EndReceive(ar);
+                if (bytesRead > 0)
                 {
-                    stateObject.sb.Append(Encoding.ASCII.GetString(stateObject.buffer, 0, num));
-                    workSocket.BeginReceive(stateObject.buffer, 0, 256, SocketFlags.None, ReceiveCallback, stateObject);
+                    stateObject.sb.Append(Encoding.ASCII.GetString(stateObject.buffer, 0, bytesRead));
+                    workSocket.BeginReceive(stateObject.buffer, 0, StateObject.BufferSize, SocketFlags.None, ReceiveCallback, stateObject);
                     return;
                 }
                 // Data collects until the peer closes and EndReceive returns 0. A response is
@@ -350,11 +347,10 @@ namespace SCAN
 
         private void OnDataReceived(byte[] receivedData)
         {
-            string text = string.Empty;
             int count = stream.Read(receivedData, 0, receivedData.Length);
-            text = Encoding.ASCII.GetString(receivedData, 0, count);
-            Form_Login.weightData = text;
-            lblWeight.Text = text;
+            string received = Encoding.ASCII.GetString(receivedData, 0, count);
+            Form_Login.weightData = received;
+            lblWeight.Text = received;
         }
 
         private void ReceivingMethod()
@@ -367,12 +363,11 @@ namespace SCAN
                     stream.Write(bytes, 0, bytes.Length);
                     if (objSck.Client.Available > 0)
                     {
-                        var array = new byte[256];
-                        string text = string.Empty;
-                        int count = stream.Read(array, 0, array.Length);
-                        text = Encoding.ASCII.GetString(array, 0, count);
-                        Form_Login.weightData = text;
-                        lblWeight.Text = text;
+                        var buffer = new byte[256];
+                        int count = stream.Read(buffer, 0, buffer.Length);
+                        string received = Encoding.ASCII.GetString(buffer, 0, count);
+                        Form_Login.weightData = received;
+                        lblWeight.Text = received;
                     }
                 }
                 catch (Exception)
@@ -413,12 +408,11 @@ namespace SCAN
             btnClear.Focus();
         }
 
-        private void Print(string wight)
+        private void Print(string weight)
         {
-            const int num = 0;
-            uint num2 = 0u;
-            num2 += 1u;
-            var text = "";
+            const int RESULT_SUCCESS = 0;
+            uint seqNo = 0u;
+            seqNo += 1u;
             var copySize = 0;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.AppendLine();
@@ -426,14 +420,13 @@ namespace SCAN
             // The same weight text is printed twice: first after the barcode command, then after
             // the text command below it.
             stringBuilder.AppendLine("<ESC>H0050<ESC>V0100<ESC>BQ3010,0");
-            stringBuilder.AppendLine(wight);
+            stringBuilder.AppendLine(weight);
             stringBuilder.AppendLine("<ESC>H0050<ESC>V0400<ESC>L0303<ESC>S");
-            stringBuilder.AppendLine(wight);
+            stringBuilder.AppendLine(weight);
             stringBuilder.AppendLine("<ESC>Z");
             // <ESC> stays readable in the template and becomes the 0x1B byte only here, after the
             // text is built.
-            string str = stringBuilder.ToString().Replace("<ESC>", "\x1b");
-            text = str;
+            string text = stringBuilder.ToString().Replace("<ESC>", "\x1b");
             if (text.Length > 0)
             {
                 byte[] bytes = Encoding.GetEncoding(GetCodePage()).GetBytes(text);
@@ -442,9 +435,9 @@ namespace SCAN
                 // memory is freed only after the send returns.
                 IntPtr ptr = Marshal.AllocCoTaskMem(bytes.Length);
                 Marshal.Copy(bytes, 0, ptr, copySize);
-                int num3 = Bt.CommLib.Bluetooth.btBluetoothSPPSend(ptr, Convert.ToUInt32(copySize), ref num2);
+                int result = Bt.CommLib.Bluetooth.btBluetoothSPPSend(ptr, Convert.ToUInt32(copySize), ref seqNo);
                 // A return value of 0 counts as success. Anything else shows the red error.
-                if (num3 != num)
+                if (result != RESULT_SUCCESS)
                 {
                     lblError.Text = "Print Error";
                     lblError.ForeColor = Color.Red;
@@ -527,10 +520,10 @@ namespace SCAN
                 // listener. After one attempt, polling moves to timer2, which a failed attempt
                 // stops again as the form closes.
                 IsClose = false;
-                bool flag = connectPLC(remotePort, remoteHost);
+                bool listening = connectPLC(remotePort, remoteHost);
                 timer1.Enabled = false;
                 timer2.Enabled = true;
-                if (!flag)
+                if (!listening)
                 {
                     timer2.Enabled = false;
                     MessageBox.Show("Connection Error");
@@ -569,8 +562,8 @@ namespace SCAN
                     // Only a scale that is connecting is accepted, so the screen stays live meanwhile.
                     if (Form_Login.IsContinue && listener.Poll(0, SelectMode.SelectRead))
                     {
-                        bool flag = handlerReceive();
-                        if (!flag)
+                        bool received = handlerReceive();
+                        if (!received)
                         {
                             // The form closes: its timer stops and the port is freed for the next one.
                             timer2.Enabled = false;
@@ -586,9 +579,9 @@ namespace SCAN
                             // digit from 1 to 9) and different from the last one handed on.
                             // Clearing IsContinue then stops reading until other code sets it
                             // true again.
-                            if (lblWeight.Text != string.Empty && lblWeight.Text.IndexOfAny("123456789".ToCharArray()) >= 0 && lblWeight.Text != wightBefore)
+                            if (lblWeight.Text != string.Empty && lblWeight.Text.IndexOfAny("123456789".ToCharArray()) >= 0 && lblWeight.Text != weightBefore)
                             {
-                                wightBefore = lblWeight.Text;
+                                weightBefore = lblWeight.Text;
                                 // This drops the space and two-character unit that the "S" branch
                                 // adds: "12.34 kg" becomes "12.34".
                                 Form_Login.weightData = lblWeight.Text.Substring(0, lblWeight.Text.Length - 3);
@@ -602,7 +595,7 @@ namespace SCAN
                             }
                             if (lblWeight.Text.Contains("0.00") && lblWeight.Text.Contains("0.000"))
                             {
-                                wightBefore = lblWeight.Text;
+                                weightBefore = lblWeight.Text;
                                 Form_Login.IsContinue = false;
                             }
                         }
@@ -657,7 +650,7 @@ namespace SCAN
 
         public static Socket handler;
 
-        private lib.ScanEventHandler h;
+        private lib.ScanEventHandler _OnScan;
 
         private readonly IContainer components = null;
 
@@ -665,7 +658,7 @@ namespace SCAN
 
         private bool IsProcess = true;
 
-        private string wightBefore = string.Empty;
+        private string weightBefore = string.Empty;
 
         private static ManualResetEvent connectDone = new ManualResetEvent(false);
 

@@ -22,7 +22,7 @@ namespace SCAN.lib
 		/// <summary>
 		/// Field 'buffer'.
 		/// </summary>
-		public byte[] buffer = new byte[256];
+		public byte[] buffer = new byte[BufferSize];
 		/// <summary>
 		/// Gathers text across receives, since one message can exceed the 256-byte buffer.
 		/// </summary>
