@@ -307,7 +307,7 @@ namespace SCAN
                 // the send succeeded or not.
                 SendDataPtr = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(byteSend.Length);
                 System.Runtime.InteropServices.Marshal.Copy(byteSend, 0, SendDataPtr, _SendDataLen);
-                resultsend = Bt.CommLib.BiCom.btBiComSend(SendDataPtr, Convert.ToUInt32(_SendDataLen), Convert.ToUInt32(SeqNo));
+                resultsend = Bt.CommLib.BiCom.btBiComSend(SendDataPtr, Convert.ToUInt32(_SendDataLen), SeqNo);
                 if (resultsend != 0)
                     MessageBox.Show("Error:" + resultsend);
 
@@ -345,7 +345,7 @@ namespace SCAN
                 _SendDataLen = byteSend.Length;
                 SendDataPtr = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(byteSend.Length);
                 System.Runtime.InteropServices.Marshal.Copy(byteSend, 0, SendDataPtr, _SendDataLen);
-                resultsend = Bt.CommLib.BiCom.btBiComSend(SendDataPtr, Convert.ToUInt32(_SendDataLen), Convert.ToUInt32(SeqNo));
+                resultsend = Bt.CommLib.BiCom.btBiComSend(SendDataPtr, Convert.ToUInt32(_SendDataLen), SeqNo);
                 // A failed send only prompts the operator; the OK or NG row is already saved and
                 // is not rolled back.
                 if (resultsend != 0)

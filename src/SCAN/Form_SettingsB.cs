@@ -78,7 +78,7 @@ namespace SCAN
         {
             BT_BLUETOOTH_TARGET target = new BT_BLUETOOTH_TARGET();
             target.name = "";
-            target.addr = textBoxAddress.Text.ToString();
+            target.addr = textBoxAddress.Text;
             Bluetooth.btBluetoothClose();
             Bluetooth.btBluetoothOpen();
             Bluetooth.btBluetoothSPPDisconnect();

@@ -123,7 +123,7 @@ namespace SCAN
                 IntPtr parameter = Marshal.AllocCoTaskMem(paramBuff.Length);
                 Marshal.Copy(paramBuff, 0, parameter, len);
 
-                iResult = Bt.CommLib.BiCom.btBiComSend(parameter, Convert.ToUInt32(len), Convert.ToUInt32(ucCmdTerm));
+                iResult = Bt.CommLib.BiCom.btBiComSend(parameter, Convert.ToUInt32(len), ucCmdTerm);
 
                 // Any non-zero result from the send is shown to the user with its raw code.
                 if (iResult != 0) MessageBox.Show("Error:" + iResult);

@@ -49,8 +49,8 @@ namespace resolution
 
                 // Scales the client area by 240/640 across and 320/480 down, so 478x607 becomes
                 // 179x404.
-                theForm.ClientSize = new Size((int)(((float)(240 * formSize.Width)) / ((float)640)),
-                                              (int)(((float)(320 * formSize.Height)) / ((float)480)));
+                theForm.ClientSize = new Size((int)((float)(240 * formSize.Width) / 640),
+                                              (int)((float)(320 * formSize.Height) / 480));
 
 
 
@@ -126,8 +126,8 @@ namespace resolution
                 // members. If the runtime has no such members, InvokeMember throws.
                 theForm.GetType().InvokeMember("SuspendLayout", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.InvokeMethod, null, theForm, null);
 
-                theForm.ClientSize = new Size((int)(((float)(240 * formSize.Width)) / ((float)640)),
-                                              (int)(((float)(320 * formSize.Height)) / ((float)480)));
+                theForm.ClientSize = new Size((int)((float)(240 * formSize.Width) / 640),
+                                              (int)((float)(320 * formSize.Height) / 480));
 
 
                 float width = 0, height = 0;

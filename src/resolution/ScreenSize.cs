@@ -50,10 +50,10 @@ namespace resolution
     {
       foreach (Control con in top.Controls)
       {
-        con.Left = (int)(con.Left * 2);
-        con.Top = (int)(con.Top * 2);
-        con.Width = (int)(con.Width * 2);
-        con.Height = (int)(con.Height * 2);
+        con.Left = con.Left * 2;
+        con.Top = con.Top * 2;
+        con.Width = con.Width * 2;
+        con.Height = con.Height * 2;
         try
         {
           con.Font = new Font(con.Font.Name, con.Font.Size * 2f, con.Font.Style);
@@ -62,10 +62,10 @@ namespace resolution
         {
         }
       }
-      top.Left = (int)(top.Left * 2);
-      top.Top = (int)(top.Top * 2);
-      top.Width = (int)(top.Width * 2);
-      top.Height = (int)(top.Height * 2);
+      top.Left = top.Left * 2;
+      top.Top = top.Top * 2;
+      top.Width = top.Width * 2;
+      top.Height = top.Height * 2;
       top.Font = new Font(top.Font.Name, top.Font.Size * 2f, top.Font.Style);
     }
   }

@@ -100,7 +100,7 @@ namespace SCAN.lib
                 case WM_SCAN_SUCCESS:	// Barcode reading successful
                     // Only WParam 0 triggers a read; every other value is ignored but still passed
                     // to the base handler.
-                    if (( (IntPtr)msg.WParam).ToInt32() == 0) 	// Case 0 all at once
+                    if (msg.WParam.ToInt32() == 0) 	// Case 0 all at once
                     {
                         ScanData_once();
                     }
