@@ -17,10 +17,8 @@ namespace SCAN
 {
     public partial class Form_Matching : Form
     {
-        #region Example 2: Code to execute only Mono/netcf/Microsoft.NET
         [DllImport("coredll.dll")]
         private static extern short GetUserDefaultUILanguage();
-        #endregion
 
 
         private IContainer components = null;
@@ -361,7 +359,6 @@ namespace SCAN
         /// </summary>
         private int GetCodePage()
         {
-            #region Example 2: Code to execute only Mono/netcf/Microsoft.NET
             short languageCode = GetUserDefaultUILanguage();
 
             if (languageCode == 2052) // Simplified Chinese
@@ -380,7 +377,6 @@ namespace SCAN
             {
                 return 0;
             }
-            #endregion
         }
 
 

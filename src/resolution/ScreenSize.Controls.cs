@@ -5,20 +5,11 @@ using System.Drawing;
 namespace resolution
 {
   /// <summary>
-  ///Compact30.Net class - item 'ScreenSize'.
-	/// Static classextencion multiplecsvreadwrite class
-	///	theScreen resolution change class
+  /// Halves (VGA to QVGA) or doubles (QVGA to VGA) the layout of a control and its direct
+  /// children.
   /// </summary>
   partial class ScreenSize
   {
-		/// <summary>
-		/// Static method 'VGAtoQVGA' in class 'ScreenSize'
-		/// </summary>
-		/// <param name="top">Parameter top</param>
-		/// <returns>
-		/// Returns value of type 'void'.
-		/// </returns>
-
     public static void VGAtoQVGA(Control top)
     {
       // Only direct children are scaled; controls nested inside containers keep their size.

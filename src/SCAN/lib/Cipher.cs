@@ -9,19 +9,10 @@ namespace SCAN.lib
 {
   
 	/// <summary>
-	/// Multiplecsvreadwrite class - item 'Cipher'.
+	/// Hashes bytes with SHA-1 into a hex string.
 	/// </summary>
 	internal class Cipher
     {
-		/// <summary>
-		/// Static method 'Hash' in class 'Cipher'
-		/// </summary>
-		/// <param name="bytes">Parameter bytes</param>
-		/// <param name="stringFormat">Parameter stringFormat</param>
-		/// <returns>
-		/// Returns value of type 'string'.
-		/// </returns>
-
 		public static string Hash(byte[] bytes, string stringFormat) {
 			// SHA-1 always gives 20 bytes, so "X2" yields 40 characters.
 			using (var sha1 = new SHA1Managed())

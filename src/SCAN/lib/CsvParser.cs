@@ -5,18 +5,10 @@ namespace SCAN.lib
 {
 
 	/// <summary>
-	/// Multiplecsvreadwrite class - item 'CsvParser'.
+	/// Splits one CSV line into its fields.
 	/// </summary>
 	internal class CsvParser
     {
-		/// <summary>
-		/// Static method 'Parse' in class 'CsvParser'
-		/// </summary>
-		/// <param name="line">Parameter line</param>
-		/// <returns>
-		/// Returns value of type 'List<string>'.
-		/// </returns>
-
 		public static List<string> Parse(string line) {
             // Splits one CSV line; quoted fields may contain commas and doubled quotes stand for
             // one quote.

@@ -3,18 +3,10 @@ using System.Text.RegularExpressions;
 namespace SCAN.lib
 {
 	/// <summary>
-	/// Multiplecsvreadwrite class - item 'DateTimeUtils'.
+	/// Checks the text of a date.
 	/// </summary>
 	internal class DateTimeUtils
     {
-		/// <summary>
-		/// Static method 'validate' in class 'DateTimeUtils'
-		/// </summary>
-		/// <param name="date">Parameter date</param>
-		/// <returns>
-		/// Returns value of type 'bool'.
-		/// </returns>
-
 		public static bool validate(string date) {
             // Accepts day-month-year with - or / and 2 to 4 year digits, such as 5/1/24 or
             // 31-12-2024; day and month ranges are not checked against each other, so 31/02
