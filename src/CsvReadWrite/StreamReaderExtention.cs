@@ -16,18 +16,18 @@ namespace CsvReadWrite
         {
             StringBuilder sb = new StringBuilder();
             char[] chars=new char[1];
-            StringBuilder squence= new StringBuilder();
+            StringBuilder sequence= new StringBuilder();
             bool Found=false;
             do {
                 if (sr.Read(chars, 0, 1) == 0)
                     break;
                 sb.Append(chars);
-                squence.Append(chars);
+                sequence.Append(chars);
                 // A partial match that stops matching drops its first characters until the rest
                 // is a start of the delimiter again, so "aab" still ends in the delimiter "ab".
-                while (!delimiter.StartsWith(squence.ToString()))
-                    squence.Remove(0, 1);
-                if(delimiter==squence.ToString())
+                while (!delimiter.StartsWith(sequence.ToString()))
+                    sequence.Remove(0, 1);
+                if(delimiter==sequence.ToString())
                     Found=true;
 
             }while (!sr.EndOfStream && Found==false);

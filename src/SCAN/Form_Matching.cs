@@ -101,11 +101,11 @@ namespace SCAN
         private void connectbluetooth()
         {
             string name = "";
-            string addres = Form_Login._Form_LoginInstance.Settings[0][2];
+            string address = Form_Login._Form_LoginInstance.Settings[0][2];
             
             Bt.CommLib.Bluetooth.btBluetoothOpen();
             Bt.CommLib.BiCom.btBiComDisconnect();
-            int ret = Bt.CommLib.BiCom.btBiComConnect(new Bt.LibDef.BT_BLUETOOTH_TARGET() { name = name, addr = addres }, 30000u);
+            int ret = Bt.CommLib.BiCom.btBiComConnect(new Bt.LibDef.BT_BLUETOOTH_TARGET() { name = name, addr = address }, 30000u);
 
             if (ret != 0)
             {
@@ -384,9 +384,9 @@ namespace SCAN
         {
             //connect
             Socket tcpsocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-            IPAddress aa = System.Net.IPAddress.Parse("192.168.1.131");
-            IPEndPoint localEndpoint = new System.Net.IPEndPoint(aa, 1002);
-            tcpsocket.Connect(localEndpoint);
+            IPAddress address = System.Net.IPAddress.Parse("192.168.1.131");
+            IPEndPoint remoteEndpoint = new System.Net.IPEndPoint(address, 1002);
+            tcpsocket.Connect(remoteEndpoint);
 
             //send
             byte[] sendData = System.Text.Encoding.ASCII.GetBytes(data);

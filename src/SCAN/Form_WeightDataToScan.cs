@@ -245,7 +245,7 @@ namespace SCAN
                 decimal weightPlan = 0;
                 decimal weightDiff = 0;
                 string weightDifference = "0.5";
-                decimal weightDiffAcuracy = Convert.ToDecimal(weightDifference);
+                decimal weightDiffAccuracy = Convert.ToDecimal(weightDifference);
                 // A parse failure leaves the value at 0, which always results in NG.
                 try
                 {
@@ -257,7 +257,7 @@ namespace SCAN
                     weightDiff = weightPlan / qtyShare - weightAct / qtyShare;
                 // Only an underweight per unit of 0.5 or less is tolerated. Any overweight, even
                 // slight, gives NG.
-                if (weightDiff > 0 && weightDiff <= weightDiffAcuracy) weightAct = weightPlan;
+                if (weightDiff > 0 && weightDiff <= weightDiffAccuracy) weightAct = weightPlan;
                 tbxWeightAct.Text = weightAct.ToString("#,###");
                 if (weightAct == weightPlan && weightAct!=0 && weightPlan!=0)
                 {

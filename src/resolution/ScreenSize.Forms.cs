@@ -32,7 +32,7 @@ namespace resolution
         #endregion Dll Function Declarations
 
         #region Private Variables
-        private static Int32 intialSize = 0;
+        private static Int32 initialSize = 0;
         private static Int32 nowSize = 0;
         // Define system parameters you want to use in "SystemParametersInfo" function:
         private const UInt32 SPI_GETWORKAREA = 0x30;  // Get work area sizes. 
