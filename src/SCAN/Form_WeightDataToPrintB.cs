@@ -295,13 +295,13 @@ namespace SCAN
         {
             try
             {
-                var handler = (Socket)ar.AsyncState;
-                handler.EndConnect(ar);
+                var socket = (Socket)ar.AsyncState;
+                socket.EndConnect(ar);
                 connectDone.Set();
             }
-            catch (Exception value)
+            catch (Exception ex)
             {
-                Console.WriteLine(value);
+                Console.WriteLine(ex);
             }
         }
 
